@@ -123,13 +123,13 @@ public static class Example {
 		WorldsManager worldsManager = new GameObject("WorldsManager").AddComponent<WorldsManager>();
 		worldsManager.selectedWorldID = world;
 		worldsManager.worlds = new[] { new WorldsManager.World { title = "Basics", shapes = new[] {
-			Shape("Triangle", false, new[] { new Vector3(-2, -1, 0), new Vector3(2, -1, 0), new Vector3(0, 2, 0) },
-				new[] { 1, 2, 1 }, new[] { 2, 3, 1 }, new[] { 3, 1, 1 }),
+			Shape("Square", false, new[] { new Vector3(-2, -2, 0), new Vector3(2, -2, 0), new Vector3(2, 2, 0), new Vector3(-2, 2, 0) },
+				new[] { 1, 2, 1 }, new[] { 2, 3, 1 }, new[] { 3, 4, 1 }, new[] { 4, 1, 1 }),
 			// Dots 1 and 3 are adjacent with no line between them.
 			Shape("Twice", true, new[] { new Vector3(-2, 0, 0), new Vector3(0, 0, 0), new Vector3(2, 0, 0) },
 				new[] { 1, 2, 2 }, new[] { 2, 3, 1 }, new[] { 1, 3, 0 }),
-			Shape("Square", false, new[] { new Vector3(-2, -2, 0), new Vector3(2, -2, 0), new Vector3(2, 2, 0), new Vector3(-2, 2, 0) },
-				new[] { 1, 2, 1 }, new[] { 2, 3, 1 }, new[] { 3, 4, 1 }, new[] { 4, 1, 1 }) } } };
+			Shape("Triangle", false, new[] { new Vector3(-2, -1, 0), new Vector3(2, -1, 0), new Vector3(0, 2, 0) },
+				new[] { 1, 2, 1 }, new[] { 2, 3, 1 }, new[] { 3, 1, 1 }) } } };
 		new GameObject("DataManager").AddComponent<DataManager>();
 		GameObject canvas = new GameObject("GeneralCanvas");
 		canvas.AddComponent<GeneralCanvas>().audioSources = new[] { canvas.AddComponent<AudioSource>(), canvas.AddComponent<AudioSource>() };

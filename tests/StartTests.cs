@@ -9,10 +9,10 @@ public class StartTests : SceneTest {
 		GameManager game = Play(1, 1);
 		Assert.Equal("Basics", game.worldTitle.text);
 		Assert.Equal("1", game.levelNumber.text);
-		Assert.Equal(new[] { 1, 2, 3 }, game.dotsComponents.Select(dot => dot.ID));
+		Assert.Equal(new[] { 1, 2, 3, 4 }, game.dotsComponents.Select(dot => dot.ID));
 		Assert.Same(game.shapeParent, game.dotsComponents[0].transform.parent.parent);
-		Assert.All(game.dotsComponents, dot => Assert.Equal("", dot.GetComponentInChildren<TextMesh>().text));
-		Assert.All(game.linesComponents, line => Assert.Equal((0, line.initialColor), (line.currentConnection, line.GetComponent<SpriteRenderer>().color)));
+		Assert.All(game.dotsComponents, dot => Assert.Equal("", Text(dot)));
+		Assert.All(game.linesComponents, line => Assert.Equal((0, line.initialColor), (line.currentConnection, ColorOf(line))));
 		Assert.Equal(0, game.timer.timeInSeconds);
 		Assert.True(game.isRunning);
 	}
