@@ -423,17 +423,17 @@ public class GameManager
 
 
 
-		// ID 1 has no earlier level, so only IDs of 2 or more go back. This loads the earlier
-		// shape on top of the current scene without reloading it.
+		// ID 1 has no earlier level, so only IDs of 2 or more go back. As in NextLevel, the game
+		// scene loads again with the earlier level; tableLevels[ID - 2] is the entry before it.
 		if ((TableLevel.selectedLevel.ID > 1)
 
 			&& (TableLevel.selectedLevel.ID <= LevelsTable.tableLevels.Count)) {
 
 
 
-			TableLevel.selectedLevel = LevelsTable.tableLevels[TableLevel.selectedLevel.ID - 1];
+			TableLevel.selectedLevel = LevelsTable.tableLevels[TableLevel.selectedLevel.ID - 2];
 
-			LoadCurrentShape ( );
+			Application.LoadLevel(Scenes.gameScene);
 
 		} else {
 
