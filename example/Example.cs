@@ -128,8 +128,9 @@ public static class Example {
 			// Dots 1 and 3 are adjacent with no line between them.
 			Shape("Twice", true, new[] { new Vector3(-2, 0, 0), new Vector3(0, 0, 0), new Vector3(2, 0, 0) },
 				new[] { 1, 2, 2 }, new[] { 2, 3, 1 }, new[] { 1, 3, 0 }),
+			// Ten rounds of the triangle: thirty links, a whole turn of the border.
 			Shape("Triangle", false, new[] { new Vector3(-2, -1, 0), new Vector3(2, -1, 0), new Vector3(0, 2, 0) },
-				new[] { 1, 2, 1 }, new[] { 2, 3, 1 }, new[] { 3, 1, 1 }) } } };
+				new[] { 1, 2, 10 }, new[] { 2, 3, 10 }, new[] { 3, 1, 10 }) } } };
 		new GameObject("DataManager").AddComponent<DataManager>();
 		GameObject canvas = new GameObject("GeneralCanvas");
 		canvas.AddComponent<GeneralCanvas>().audioSources = new[] { canvas.AddComponent<AudioSource>(), canvas.AddComponent<AudioSource>() };
@@ -172,7 +173,7 @@ public static class Example {
 			line.secondDotID = link[1];
 			line.numberOfConnections = link[2];
 			line.initialColor = new Color(0.5f, 0.5f, 0.5f);
-			line.connectColors = new[] { new Color(0, 0.5f, 1), new Color(0, 0.8f, 0) };
+			line.connectColors = Enumerable.Range(0, link[2]).Select(i => i % 2 == 0 ? new Color(0, 0.5f, 1) : new Color(0, 0.8f, 0)).ToArray();
 		}
 		return Engine.Prefab(shapeObject);
 	}

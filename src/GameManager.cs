@@ -952,9 +952,9 @@ public class GameManager
 
 	public void LastProgress ( ) {
 
-		// The block to finish is chosen from the raw count, not count % 30. Once the count reaches
-		// 30 or more, no branch matches and no segment is started.
-		if (LineProgressCount < 10)
+		// The block to finish is chosen from the step within the 30-step cycle, as in
+		// LineProgressUpdate, so a count of 30 or more still fills the block in use.
+		if (LineProgressCount % 30 < 10)
 		{
 			// 0
 			{
@@ -986,7 +986,7 @@ public class GameManager
 				lineP_38.StartProgress ( ); lineP_39.StartProgress ( );
 			}
 		}
-		else if (LineProgressCount < 20)
+		else if (LineProgressCount % 30 < 20)
 		{
 			// 1
 			{
@@ -1017,7 +1017,7 @@ public class GameManager
 				lineP_78.StartProgress ( ); lineP_79.StartProgress ( );
 			}
 		}
-		else if (LineProgressCount < 30)
+		else if (LineProgressCount % 30 < 30)
 		{
 			// 2
 			{

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -10,12 +11,12 @@ using Xunit;
 // reads what the run prints.
 public abstract class SceneTest {
 
-	// Input that wins each level of the example's world: the square, the line taken twice, the
-	// triangle.
+	// Input that wins each level of the example's world: the square, the line taken twice, ten
+	// rounds of the triangle.
 	protected static readonly string[][] wins = {
 		new[] { "press 300 300", "move 700 300", "move 700 700", "move 300 700", "move 300 300" },
 		new[] { "press 500 500", "move 300 500", "move 500 500", "move 700 500" },
-		new[] { "press 300 400", "move 700 400", "move 500 700", "move 300 400" }
+		new[] { "press 300 400" }.Concat(Enumerable.Repeat(new[] { "move 700 400", "move 500 700", "move 300 400" }, 10).SelectMany(round => round)).ToArray()
 	};
 
 	protected StringWriter output = new StringWriter();
