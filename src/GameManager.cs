@@ -1053,13 +1053,12 @@ public class GameManager
 
 
 	public void LineProgressUpdate ( ) {
-		int flag = 0;
 		// LineProgressCount cycles through 30 steps; each step starts one segment in each of four
-		// groups spaced 10 apart. Example: count 13 gives flag 13, which starts lineP_43, 53, 63
+		// groups spaced 10 apart. Example: count 13 gives step 13, which starts lineP_43, 53, 63
 		// and 73.
-		flag = LineProgressCount % 30;
+		int step = LineProgressCount % 30;
 
-		switch ( flag )
+		switch ( step )
 		{
 			case 0:	// 1단계
 			{
