@@ -301,7 +301,7 @@ public class GameManager
 
 				lastClickPosition =
 
-					(Vector2)Camera.main.ScreenToWorldPoint(Input.mousePosition);
+					Camera.main.ScreenToWorldPoint(Input.mousePosition);
 
 
 
@@ -508,9 +508,9 @@ public class GameManager
 		// A zero-direction ray is a point test, which returns the 2D collider under the point.
 		RaycastHit2D rayHit2D =
 
-			Physics2D.Raycast((Vector2)clickPosition,
+			Physics2D.Raycast(clickPosition,
 
-								(Vector2)Vector3.zero);
+								Vector2.zero);
 
 
 
